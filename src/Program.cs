@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace HexStringSender {
+    static class Program {
+        ///<summary>
+        /// The main entry point for the application.
+        ///</summary>
+        [STAThread]
+        static void Main() {
+            Application.EnableVisualStyles();
+            Application.Run(new Form1());
+        }
+    }
+}
