@@ -45,13 +45,13 @@ namespace HexStringSender.Tests {
         }
 
         /// <summary>
-        /// Runs action on the first open form of type T once the modal loop has shown it.
+        /// Runs action on the first modal form of type T once the modal loop has shown it.
         /// </summary>
         protected static void WhenShown<T>(Action<T> action) where T : Form {
             Timer timer = new Timer();
             timer.Interval = 100;
             timer.Tick += (sender, e) => {
-                T shown = Application.OpenForms.OfType<T>().FirstOrDefault();
+                T shown = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
                 if(shown != null) {
                     timer.Dispose();
                     action(shown);
