@@ -60,6 +60,11 @@ namespace HexStringSender.Tests {
             timer.Start();
         }
 
+        protected void ClickLink(string name) {
+            LinkLabel link = Find<LinkLabel>(name);
+            Invoke(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+        }
+
         protected static void Invoke(object target, string method, params object[] args) {
             target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
         }
@@ -175,7 +180,7 @@ namespace HexStringSender.Tests {
                 ((Button) frm.Controls.Find("btnOK", true)[0]).PerformClick();
             });
 
-            Invoke(Find<LinkLabel>("linkChannelMaskHelp"), "OnLinkClicked", new LinkLabelLinkClickedEventArgs(Find<LinkLabel>("linkChannelMaskHelp").Links[0]));
+            ClickLink("linkChannelMaskHelp");
 
             Assert.Equal(0x5, shownMask);
             Assert.Equal("8005", Find<TextBox>("txtChannelMask").Text);
@@ -187,14 +192,13 @@ namespace HexStringSender.Tests {
             Select("Set Output Block");
             Type("txtChannelMask", "8005");
             Type("txtStateMask", "1");
-            LinkLabel link = Find<LinkLabel>("linkStateMaskHelp");
             string[] enabled = null;
             WhenShown<FrmChannelSelect>(frm => {
                 enabled = frm.Controls.Find("flowLayoutPanel1", true)[0].Controls.Cast<Control>().Where(c => c.Enabled).Select(c => c.Text).ToArray();
                 ((CheckBox) frm.Controls.Find("chkChannel1", true)[0]).Checked = false;
                 ((Button) frm.Controls.Find("btnCancel", true)[0]).PerformClick();
             });
-            Invoke(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+            ClickLink("linkStateMaskHelp");
 
             Assert.Equal(new[] { "1", "3", "16" }, enabled);
             Assert.Equal("1", Find<TextBox>("txtStateMask").Text);
@@ -203,7 +207,7 @@ namespace HexStringSender.Tests {
                 ((CheckBox) frm.Controls.Find("chkChannel3", true)[0]).Checked = true;
                 ((Button) frm.Controls.Find("btnOK", true)[0]).PerformClick();
             });
-            Invoke(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+            ClickLink("linkStateMaskHelp");
 
             Assert.Equal("5", Find<TextBox>("txtStateMask").Text);
         }
