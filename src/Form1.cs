@@ -701,11 +701,14 @@ namespace HexStringSender {
             // The form is disabled for the whole blocking exchange so no input can change the
             // packet mid-send; it is re-enabled after the try/catch.
             this.Enabled = false;
+            TcpClient tcpClient = null;
             try {
                 bool loginNeeded = false;
                 // The constructor connects at once, so an unreachable address raises
                 // SocketException and goes to the catch below.
-                TcpClient tcpClient = new TcpClient(ipAddressControl1.Text, 9200);
+                tcpClient = new TcpClient(ipAddressControl1.Text, 9200);
+                // A read that waits longer than 15 seconds raises IOException.
+                tcpClient.ReceiveTimeout = 15000;
 
                 if(chkLoginRequired.Checked) {
                     // send login
@@ -715,9 +718,9 @@ namespace HexStringSender {
 
                     // check for response
                     BinaryReader binaryReader = new BinaryReader(tcpClient.GetStream());
-                    // The deadline is checked only after ReadByte returns, so the loop keeps
-                    // reading frames until one starts with a byte other than 0x01, the deadline
-                    // passes, or the 2-byte reply 7D 80 arrives.
+                    // The loop keeps reading frames until one starts with a byte other than 0x01,
+                    // the deadline passes, or the 2-byte reply 7D 80 arrives; a controller that
+                    // stops sending ends it with the read timeout.
                     DateTime timeTillTimeout = DateTime.Now.AddSeconds(15);
                     while(binaryReader.ReadByte() == 0x1 && DateTime.Now < timeTillTimeout) {
                         // Reply frames mirror the request header: a big-endian payload length
@@ -750,9 +753,12 @@ namespace HexStringSender {
 
                 tcpClient.Close();
             }
-            catch(SocketException) {
-                // Only socket errors get the message box.
+            catch(Exception ex) when(ex is SocketException || ex is IOException) {
+                // Socket errors, read timeouts and a connection closed mid-exchange get the message box.
                 MessageBox.Show(this, "Unable to send command to selected JNIOR", "Unable to send command", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            if(tcpClient != null) {
+                tcpClient.Close();
             }
             this.Enabled = true;
         }

@@ -12,15 +12,18 @@ using Xunit;
 namespace HexStringSender.Tests {
     /// <summary>
     /// A peer in the controller's place on 127.0.0.1:9200 for one connection: it records every
-    /// frame it reads as spaced hex and answers a login frame with 01 00 02 FF FF 7D 80.
+    /// frame it reads as spaced hex and answers a login frame with 01 00 02 FF FF 7D 80, or, given
+    /// silentMilliseconds, stays silent that long after the login and then closes the connection.
     /// </summary>
     sealed class ControllerPeer : IDisposable {
         private readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 9200);
         private readonly List<string> frames = new List<string>();
         private readonly Task task;
+        private readonly int silentMilliseconds;
         private TcpClient client;
 
-        public ControllerPeer() {
+        public ControllerPeer(int silentMilliseconds = -1) {
+            this.silentMilliseconds = silentMilliseconds;
             listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             task = Task.Run(() => Serve());
@@ -36,6 +39,11 @@ namespace HexStringSender.Tests {
                 byte[] body = reader.ReadBytes((header[1] << 8) | header[2]);
                 lock(frames) {
                     frames.Add(BitConverter.ToString(header.Concat(body).ToArray()).Replace('-', ' '));
+                }
+                if(body[0] == 0x7E && silentMilliseconds >= 0) {
+                    Thread.Sleep(silentMilliseconds);
+                    client.Close();
+                    return;
                 }
                 if(body[0] == 0x7E) {
                     stream.Write(new byte[] { 0x01, 0x00, 0x02, 0xFF, 0xFF, 0x7D, 0x80 }, 0, 7);
@@ -120,6 +128,29 @@ namespace HexStringSender.Tests {
 
             Assert.Equal("Unable to send command", caption);
             Assert.True(form.Enabled);
+        }
+
+        [Fact]
+        public void TestShowsTheMessageWhenTheLoginGetsNoReply() {
+            Connect();
+            Select("Open Output");
+            // The connection is closed at once, then held silent past the 15-second read timeout.
+            foreach(int silence in new[] { 0, 25000 }) {
+                string caption = null;
+                WhenShown<Form>(shown => {
+                    caption = shown.Text;
+                    shown.Close();
+                });
+                DateTime start = DateTime.Now;
+
+                using(ControllerPeer peer = new ControllerPeer(silence)) {
+                    Find<Button>("btnTest").PerformClick();
+                }
+
+                Assert.Equal("Unable to send command", caption);
+                Assert.InRange((DateTime.Now - start).TotalSeconds, 0, 20);
+                Assert.True(form.Enabled);
+            }
         }
 
         [Fact]
