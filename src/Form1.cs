@@ -265,8 +265,9 @@ namespace HexStringSender {
                     binaryWriter.Write((byte)channel);         // channel
 
                     double value = 0;
-                    // Parsing uses the current culture; text that does not parse sends 0.0.
-                    Double.TryParse(valueString, out value);
+                    // Parsing uses the invariant culture, so the '.' that txtValue_KeyPress lets
+                    // through is the decimal point on every system; text that does not parse sends 0.0.
+                    Double.TryParse(valueString, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out value);
                     // The raw bit pattern of the double is reordered, not a rounded integer value;
                     // for example, 50.0 is sent as 40 49 00 00 00 00 00 00.
                     long longValue = BitConverter.DoubleToInt64Bits(value);

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -124,6 +125,16 @@ namespace HexStringSender.Tests {
             Select("Set Analog 4-20mA Output");
             PickChannel(4);
             Assert.Equal("01 00 0B FF FF 1F FE 04 40 34 00 00 00 00 00 00", Type("txtValue", "20"));
+
+            // The '.' is the decimal point where the culture's separator is a comma.
+            CultureInfo culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try {
+                Assert.Equal("01 00 0B FF FF 1F FE 04 40 29 00 00 00 00 00 00", Type("txtValue", "12.5"));
+            }
+            finally {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]
