@@ -77,6 +77,7 @@ namespace HexStringSender {
                 int width = (int)(graphics.MeasureString(lvi.Text, lvi.ListView.Font).Width);
                 maxWidth = Math.Max(maxWidth, width);
             }
+            graphics.Dispose();
             listView1.Columns[0].Width = maxWidth;
 
             this.Text = this.Text + " - " + Assembly.GetExecutingAssembly().GetName().Version.ToString();
@@ -887,6 +888,7 @@ namespace HexStringSender {
                 textBox2.AppendText(GetHexString(command) + "\r\n");
                 System.Threading.Thread.Sleep(sleepShort);
             }
+            tcpClient.Close();
         }
 
         private void txtRegistryKeyName_TextChanged(object sender, EventArgs e) {
@@ -903,10 +905,14 @@ namespace HexStringSender {
 
         /// <summary>
         /// Opens the long-lived connection that timer1_Tick writes to; each click replaces
-        /// analogTestClient with a new connection.
+        /// analogTestClient with a new connection, closing the one before.
         /// </summary>
         private void button2_Click(object sender, EventArgs e) {
             string ipAddress = ipAddressControl1.Text;
+
+            if(analogTestClient != null) {
+                analogTestClient.Close();
+            }
 
             analogTestClient = new TcpClient(ipAddress, 9200);
 
