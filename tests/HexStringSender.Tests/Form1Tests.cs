@@ -23,8 +23,11 @@ namespace HexStringSender.Tests {
             form.Dispose();
         }
 
-        protected T Find<T>(string name) where T : Control {
-            return (T) form.Controls.Find(name, true)[0];
+        /// <summary>
+        /// Finds the control in Form1, or in the given container such as an open picker.
+        /// </summary>
+        protected T Find<T>(string name, Control container = null) where T : Control {
+            return (T) (container ?? form).Controls.Find(name, true)[0];
         }
 
         /// <summary>
@@ -187,8 +190,8 @@ namespace HexStringSender.Tests {
             int shownMask = 0;
             WhenShown<FrmChannelSelect>(frm => {
                 shownMask = frm.SelectedMask;
-                ((CheckBox) frm.Controls.Find("chkChannel16", true)[0]).Checked = true;
-                ((Button) frm.Controls.Find("btnOK", true)[0]).PerformClick();
+                Find<CheckBox>("chkChannel16", frm).Checked = true;
+                Find<Button>("btnOK", frm).PerformClick();
             });
 
             ClickLink("linkChannelMaskHelp");
@@ -205,9 +208,9 @@ namespace HexStringSender.Tests {
             Type("txtStateMask", "1");
             string[] enabled = null;
             WhenShown<FrmChannelSelect>(frm => {
-                enabled = frm.Controls.Find("flowLayoutPanel1", true)[0].Controls.Cast<Control>().Where(c => c.Enabled).Select(c => c.Text).ToArray();
-                ((CheckBox) frm.Controls.Find("chkChannel1", true)[0]).Checked = false;
-                ((Button) frm.Controls.Find("btnCancel", true)[0]).PerformClick();
+                enabled = Find<FlowLayoutPanel>("flowLayoutPanel1", frm).Controls.Cast<Control>().Where(c => c.Enabled).Select(c => c.Text).ToArray();
+                Find<CheckBox>("chkChannel1", frm).Checked = false;
+                Find<Button>("btnCancel", frm).PerformClick();
             });
             ClickLink("linkStateMaskHelp");
 
@@ -215,8 +218,8 @@ namespace HexStringSender.Tests {
             Assert.Equal("1", Find<TextBox>("txtStateMask").Text);
 
             WhenShown<FrmChannelSelect>(frm => {
-                ((CheckBox) frm.Controls.Find("chkChannel3", true)[0]).Checked = true;
-                ((Button) frm.Controls.Find("btnOK", true)[0]).PerformClick();
+                Find<CheckBox>("chkChannel3", frm).Checked = true;
+                Find<Button>("btnOK", frm).PerformClick();
             });
             ClickLink("linkStateMaskHelp");
 

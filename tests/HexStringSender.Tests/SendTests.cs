@@ -40,12 +40,12 @@ namespace HexStringSender.Tests {
                 lock(frames) {
                     frames.Add(BitConverter.ToString(header.Concat(body).ToArray()).Replace('-', ' '));
                 }
-                if(body[0] == 0x7E && silentMilliseconds >= 0) {
-                    Thread.Sleep(silentMilliseconds);
-                    client.Close();
-                    return;
-                }
                 if(body[0] == 0x7E) {
+                    if(silentMilliseconds >= 0) {
+                        Thread.Sleep(silentMilliseconds);
+                        client.Close();
+                        return;
+                    }
                     stream.Write(new byte[] { 0x01, 0x00, 0x02, 0xFF, 0xFF, 0x7D, 0x80 }, 0, 7);
                 }
             }
