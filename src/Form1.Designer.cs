@@ -99,7 +99,7 @@ namespace HexStringSender {
             this.cmbSelectChannel.Name = "cmbSelectChannel";
             this.cmbSelectChannel.Size = new System.Drawing.Size(99, 21);
             this.cmbSelectChannel.TabIndex = 1;
-            this.cmbSelectChannel.SelectedIndexChanged += new System.EventHandler(this.comboBox2_SelectedIndexChanged);
+            this.cmbSelectChannel.SelectedIndexChanged += new System.EventHandler(this.cmbSelectChannel_SelectedIndexChanged);
             // 
             // textBox2
             // 
@@ -210,7 +210,7 @@ namespace HexStringSender {
             this.txtValue.Name = "txtValue";
             this.txtValue.Size = new System.Drawing.Size(139, 20);
             this.txtValue.TabIndex = 2;
-            this.txtValue.TextChanged += new System.EventHandler(this.textBox1_TextChanged);
+            this.txtValue.TextChanged += new System.EventHandler(this.txtValue_TextChanged);
             this.txtValue.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtValue_KeyPress);
             // 
             // pnlChannelMask
@@ -237,7 +237,7 @@ namespace HexStringSender {
             this.linkChannelMaskHelp.TabIndex = 17;
             this.linkChannelMaskHelp.TabStop = true;
             this.linkChannelMaskHelp.Text = "select";
-            this.linkChannelMaskHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkChannelMaskHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkChannelMaskHelp_LinkClicked);
             // 
             // label8
             // 
@@ -429,7 +429,7 @@ namespace HexStringSender {
             this.linkStateMaskHelp.TabIndex = 18;
             this.linkStateMaskHelp.TabStop = true;
             this.linkStateMaskHelp.Text = "select";
-            this.linkStateMaskHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel2_LinkClicked);
+            this.linkStateMaskHelp.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkStateMaskHelp_LinkClicked);
             // 
             // label9
             // 
@@ -534,7 +534,7 @@ namespace HexStringSender {
             this.txtPassword.Name = "txtPassword";
             this.txtPassword.Size = new System.Drawing.Size(175, 20);
             this.txtPassword.TabIndex = 0;
-            this.txtPassword.TextChanged += new System.EventHandler(this.textBox1_TextChanged_1);
+            this.txtPassword.TextChanged += new System.EventHandler(this.txtPassword_TextChanged);
             // 
             // btnTest
             // 

@@ -102,14 +102,11 @@ namespace HexStringSender {
             UpdateHexString();
         }
 
-        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e) {
+        private void cmbSelectChannel_SelectedIndexChanged(object sender, EventArgs e) {
             UpdateHexString();
         }
 
-        /// <summary>
-        /// Wired to txtValue, the analog value box.
-        /// </summary>
-        private void textBox1_TextChanged(object sender, EventArgs e) {
+        private void txtValue_TextChanged(object sender, EventArgs e) {
             UpdateHexString();
         }
 
@@ -633,10 +630,7 @@ namespace HexStringSender {
             UpdateHexString();
         }
 
-        /// <summary>
-        /// Wired to txtPassword.
-        /// </summary>
-        private void textBox1_TextChanged_1(object sender, EventArgs e) {
+        private void txtPassword_TextChanged(object sender, EventArgs e) {
             UpdateHexString();
         }
 
@@ -770,7 +764,7 @@ namespace HexStringSender {
         /// back as unpadded uppercase hex, for example 0x00A5 becomes "A5", which fires
         /// txtChannelMask_TextChanged.
         /// </summary>
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+        private void linkChannelMaskHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             FrmChannelSelect frm = new FrmChannelSelect();
             if(!String.IsNullOrEmpty(txtChannelMask.Text)) {
                 frm.SelectedMask = Convert.ToInt32(txtChannelMask.Text, 16);
@@ -785,7 +779,7 @@ namespace HexStringSender {
         /// The channel mask is passed to SetEnabledChannels before the state mask is preloaded, and
         /// on OK the result is written back in the same hex format.
         /// </summary>
-        private void linkLabel2_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
+        private void linkStateMaskHelp_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
             FrmChannelSelect frm = new FrmChannelSelect();
 
             if(!String.IsNullOrEmpty(txtChannelMask.Text)) {
