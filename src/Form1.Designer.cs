@@ -26,7 +26,7 @@ namespace HexStringSender {
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
             this.cmbSelectChannel = new System.Windows.Forms.ComboBox();
-            this.textBox2 = new System.Windows.Forms.TextBox();
+            this.txtHexString = new System.Windows.Forms.TextBox();
             this.listView1 = new System.Windows.Forms.ListView();
             this.columnHeader1 = new System.Windows.Forms.ColumnHeader();
             this.label1 = new System.Windows.Forms.Label();
@@ -40,7 +40,7 @@ namespace HexStringSender {
             this.label8 = new System.Windows.Forms.Label();
             this.label6 = new System.Windows.Forms.Label();
             this.txtChannelMask = new System.Windows.Forms.TextBox();
-            this.textBox1 = new System.Windows.Forms.TextBox();
+            this.txtChannelMaskHelp = new System.Windows.Forms.TextBox();
             this.panelRegistryKeyName = new System.Windows.Forms.Panel();
             this.label10 = new System.Windows.Forms.Label();
             this.txtRegistryKeyName = new System.Windows.Forms.TextBox();
@@ -58,7 +58,7 @@ namespace HexStringSender {
             this.label9 = new System.Windows.Forms.Label();
             this.label7 = new System.Windows.Forms.Label();
             this.txtStateMask = new System.Windows.Forms.TextBox();
-            this.textBox3 = new System.Windows.Forms.TextBox();
+            this.txtStateMaskHelp = new System.Windows.Forms.TextBox();
             this.pnlDuration = new System.Windows.Forms.Panel();
             this.label5 = new System.Windows.Forms.Label();
             this.txtDuration = new System.Windows.Forms.TextBox();
@@ -101,20 +101,20 @@ namespace HexStringSender {
             this.cmbSelectChannel.TabIndex = 1;
             this.cmbSelectChannel.SelectedIndexChanged += new System.EventHandler(this.cmbSelectChannel_SelectedIndexChanged);
             // 
-            // textBox2
+            // txtHexString
             // 
-            this.textBox2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            this.txtHexString.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
                         | System.Windows.Forms.AnchorStyles.Right)));
-            this.textBox2.BackColor = System.Drawing.Color.White;
-            this.textBox2.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.textBox2.Location = new System.Drawing.Point(184, 330);
-            this.textBox2.Margin = new System.Windows.Forms.Padding(5);
-            this.textBox2.Multiline = true;
-            this.textBox2.Name = "textBox2";
-            this.textBox2.ReadOnly = true;
-            this.textBox2.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.textBox2.Size = new System.Drawing.Size(583, 63);
-            this.textBox2.TabIndex = 3;
+            this.txtHexString.BackColor = System.Drawing.Color.White;
+            this.txtHexString.Font = new System.Drawing.Font("Courier New", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.txtHexString.Location = new System.Drawing.Point(184, 330);
+            this.txtHexString.Margin = new System.Windows.Forms.Padding(5);
+            this.txtHexString.Multiline = true;
+            this.txtHexString.Name = "txtHexString";
+            this.txtHexString.ReadOnly = true;
+            this.txtHexString.ScrollBars = System.Windows.Forms.ScrollBars.Both;
+            this.txtHexString.Size = new System.Drawing.Size(583, 63);
+            this.txtHexString.TabIndex = 3;
             // 
             // listView1
             // 
@@ -220,7 +220,7 @@ namespace HexStringSender {
             this.pnlChannelMask.Controls.Add(this.label8);
             this.pnlChannelMask.Controls.Add(this.label6);
             this.pnlChannelMask.Controls.Add(this.txtChannelMask);
-            this.pnlChannelMask.Controls.Add(this.textBox1);
+            this.pnlChannelMask.Controls.Add(this.txtChannelMaskHelp);
             this.pnlChannelMask.Location = new System.Drawing.Point(4, 71);
             this.pnlChannelMask.Margin = new System.Windows.Forms.Padding(4, 2, 4, 2);
             this.pnlChannelMask.Name = "pnlChannelMask";
@@ -269,16 +269,16 @@ namespace HexStringSender {
             this.txtChannelMask.TextChanged += new System.EventHandler(this.txtChannelMask_TextChanged);
             this.txtChannelMask.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtChannelMask_KeyPress);
             // 
-            // textBox1
+            // txtChannelMaskHelp
             // 
-            this.textBox1.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.textBox1.Location = new System.Drawing.Point(3, 3);
-            this.textBox1.Multiline = true;
-            this.textBox1.Name = "textBox1";
-            this.textBox1.ReadOnly = true;
-            this.textBox1.Size = new System.Drawing.Size(501, 29);
-            this.textBox1.TabIndex = 19;
-            this.textBox1.Text = "The Channel Mask identifies which outputs will be affected by the command";
+            this.txtChannelMaskHelp.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtChannelMaskHelp.Location = new System.Drawing.Point(3, 3);
+            this.txtChannelMaskHelp.Multiline = true;
+            this.txtChannelMaskHelp.Name = "txtChannelMaskHelp";
+            this.txtChannelMaskHelp.ReadOnly = true;
+            this.txtChannelMaskHelp.Size = new System.Drawing.Size(501, 29);
+            this.txtChannelMaskHelp.TabIndex = 19;
+            this.txtChannelMaskHelp.Text = "The Channel Mask identifies which outputs will be affected by the command";
             // 
             // panelRegistryKeyName
             // 
@@ -411,7 +411,7 @@ namespace HexStringSender {
             this.pnlStateMask.Controls.Add(this.label9);
             this.pnlStateMask.Controls.Add(this.label7);
             this.pnlStateMask.Controls.Add(this.txtStateMask);
-            this.pnlStateMask.Controls.Add(this.textBox3);
+            this.pnlStateMask.Controls.Add(this.txtStateMaskHelp);
             this.pnlStateMask.Location = new System.Drawing.Point(524, 42);
             this.pnlStateMask.Margin = new System.Windows.Forms.Padding(4, 2, 4, 2);
             this.pnlStateMask.Name = "pnlStateMask";
@@ -462,16 +462,16 @@ namespace HexStringSender {
             this.txtStateMask.TextChanged += new System.EventHandler(this.txtStateMask_TextChanged);
             this.txtStateMask.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtChannelMask_KeyPress);
             // 
-            // textBox3
+            // txtStateMaskHelp
             // 
-            this.textBox3.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.textBox3.Location = new System.Drawing.Point(3, 3);
-            this.textBox3.Multiline = true;
-            this.textBox3.Name = "textBox3";
-            this.textBox3.ReadOnly = true;
-            this.textBox3.Size = new System.Drawing.Size(501, 35);
-            this.textBox3.TabIndex = 20;
-            this.textBox3.Text = "The State Mask identifies the states of the selected channels.  You can only selec" +
+            this.txtStateMaskHelp.BorderStyle = System.Windows.Forms.BorderStyle.None;
+            this.txtStateMaskHelp.Location = new System.Drawing.Point(3, 3);
+            this.txtStateMaskHelp.Multiline = true;
+            this.txtStateMaskHelp.Name = "txtStateMaskHelp";
+            this.txtStateMaskHelp.ReadOnly = true;
+            this.txtStateMaskHelp.Size = new System.Drawing.Size(501, 35);
+            this.txtStateMaskHelp.TabIndex = 20;
+            this.txtStateMaskHelp.Text = "The State Mask identifies the states of the selected channels.  You can only selec" +
                 "t the states of the channels selected in the Channel Mask";
             // 
             // pnlDuration
@@ -621,7 +621,7 @@ namespace HexStringSender {
             this.Controls.Add(this.btnTest);
             this.Controls.Add(this.flowLayoutPanel1);
             this.Controls.Add(this.listView1);
-            this.Controls.Add(this.textBox2);
+            this.Controls.Add(this.txtHexString);
             this.Controls.Add(this.lblSelectedCommand);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.Margin = new System.Windows.Forms.Padding(5);
@@ -658,7 +658,7 @@ namespace HexStringSender {
         #endregion
 
         private System.Windows.Forms.ComboBox cmbSelectChannel;
-        private System.Windows.Forms.TextBox textBox2;
+        private System.Windows.Forms.TextBox txtHexString;
         private System.Windows.Forms.ListView listView1;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.Label label1;
@@ -690,8 +690,8 @@ namespace HexStringSender {
         private System.Windows.Forms.CheckBox chkLoginRequired;
         private System.Windows.Forms.LinkLabel linkChannelMaskHelp;
         private System.Windows.Forms.LinkLabel linkStateMaskHelp;
-        private System.Windows.Forms.TextBox textBox1;
-        private System.Windows.Forms.TextBox textBox3;
+        private System.Windows.Forms.TextBox txtChannelMaskHelp;
+        private System.Windows.Forms.TextBox txtStateMaskHelp;
         private System.Windows.Forms.Button button1;
         private System.Windows.Forms.Panel panelRegistryKeyName;
         private System.Windows.Forms.Label label10;

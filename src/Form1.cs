@@ -2,7 +2,7 @@
  * Builds controller command packets from form input, shows them as spaced hex, and sends them over
  * TCP port 9200. Picking a list item makes listView1_SelectedIndexChanged show only the input
  * panels that command uses. Every edit then calls UpdateHexString, which passes the visible fields
- * to one Build* method and writes the bytes into textBox2. Every Build* method writes the same
+ * to one Build* method and writes the bytes into txtHexString. Every Build* method writes the same
  * five-byte header and then fills in the length field at the end. btnTest_Click optionally sends a
  * login, then sends whatever UpdateHexString returns. button1, button2 and timer1 run fixed test
  * sequences on a connection, and timer1 needs the connection that button2 stores.
@@ -338,7 +338,7 @@ namespace HexStringSender {
         }
 
         /// <summary>
-        /// Maps the selected list item to its builder, shows the packet in textBox2, and returns
+        /// Maps the selected list item to its builder, shows the packet in txtHexString, and returns
         /// the bytes for btnTest_Click.
         /// </summary>
         private byte[] UpdateHexString() {
@@ -385,8 +385,8 @@ namespace HexStringSender {
 
             // If no branch matched, bytes stays null; GetHexString then returns an empty string
             // and the caller receives null.
-            textBox2.Clear();
-            textBox2.AppendText(GetHexString(bytes));
+            txtHexString.Clear();
+            txtHexString.AppendText(GetHexString(bytes));
 
             return bytes;
         }
@@ -439,7 +439,7 @@ namespace HexStringSender {
 
             if(listView.SelectedItems.Count == 0) {
                 lblSelectedCommand.Text = "Select a command out of the list to the left...";
-                textBox2.Clear();
+                txtHexString.Clear();
                 return;
             }
 
@@ -735,7 +735,7 @@ namespace HexStringSender {
                     loginNeeded = true;
                 }
 
-                // Sends the packet currently shown in textBox2, rebuilt from the visible fields.
+                // Sends the packet currently shown in txtHexString, rebuilt from the visible fields.
                 byte[] command = UpdateHexString();
                 if(command != null) {
                     tcpClient.GetStream().Write(command, 0, command.Length);
@@ -812,13 +812,13 @@ namespace HexStringSender {
             if(chkLoginRequired.Checked) {
                 command = BuildLoginMessage("jnior", "jnior");
                 tcpClient.GetStream().Write(command, 0, command.Length);
-                textBox2.AppendText(GetHexString(command) + "\r\n");
+                txtHexString.AppendText(GetHexString(command) + "\r\n");
             }
 
             // clear all
             command = BuildCommandPacket(10, "ffff", "0", String.Empty);
             tcpClient.GetStream().Write(command, 0, command.Length);
-            textBox2.AppendText(GetHexString(command) + "\r\n");
+            txtHexString.AppendText(GetHexString(command) + "\r\n");
             // Five-second pause after the clear-all command, before the per-channel steps start.
             System.Threading.Thread.Sleep(5000);
 
@@ -828,7 +828,7 @@ namespace HexStringSender {
                 // channel.
                 command = BuildCommandPacket(6, channel.ToString(), "1000");
                 tcpClient.GetStream().Write(command, 0, command.Length);
-                textBox2.AppendText(GetHexString(command) + "\r\n");
+                txtHexString.AppendText(GetHexString(command) + "\r\n");
                 System.Threading.Thread.Sleep(sleepShort);
             }
 
@@ -836,7 +836,7 @@ namespace HexStringSender {
             for(int channel = 1; channel <= 16; channel++) {
                 command = BuildCommandPacket(1, channel.ToString());
                 tcpClient.GetStream().Write(command, 0, command.Length);
-                textBox2.AppendText(GetHexString(command) + "\r\n");
+                txtHexString.AppendText(GetHexString(command) + "\r\n");
                 System.Threading.Thread.Sleep(sleepShort);
             }
 
@@ -844,7 +844,7 @@ namespace HexStringSender {
             for(int channel = 1; channel <= 16; channel++) {
                 command = BuildCommandPacket(2, channel.ToString());
                 tcpClient.GetStream().Write(command, 0, command.Length);
-                textBox2.AppendText(GetHexString(command) + "\r\n");
+                txtHexString.AppendText(GetHexString(command) + "\r\n");
                 System.Threading.Thread.Sleep(sleepShort);
             }
 
@@ -853,25 +853,25 @@ namespace HexStringSender {
             // Action 10 with channel mask 5555 and state mask FFFF switches on every channel whose
             // bit is set in 5555.
             tcpClient.GetStream().Write(command, 0, command.Length);
-            textBox2.AppendText(GetHexString(command) + "\r\n");
+            txtHexString.AppendText(GetHexString(command) + "\r\n");
             System.Threading.Thread.Sleep(sleepShort);
 
             // set to reverse
             command = BuildCommandPacket(10, "aaaa", "aaaa", String.Empty);
             tcpClient.GetStream().Write(command, 0, command.Length);
-            textBox2.AppendText(GetHexString(command) + "\r\n");
+            txtHexString.AppendText(GetHexString(command) + "\r\n");
             System.Threading.Thread.Sleep(sleepShort);
 
             // clear all
             command = BuildCommandPacket(10, "ffff", "0", String.Empty);
             tcpClient.GetStream().Write(command, 0, command.Length);
-            textBox2.AppendText(GetHexString(command) + "\r\n");
+            txtHexString.AppendText(GetHexString(command) + "\r\n");
             System.Threading.Thread.Sleep(5000);
 
             // set all on
             command = BuildCommandPacket(10, "ffff", "ffff", String.Empty);
             tcpClient.GetStream().Write(command, 0, command.Length);
-            textBox2.AppendText(GetHexString(command) + "\r\n");
+            txtHexString.AppendText(GetHexString(command) + "\r\n");
             System.Threading.Thread.Sleep(sleepShort);
 
 
@@ -879,7 +879,7 @@ namespace HexStringSender {
             for(int channel = 1; channel <= 16; channel++) {
                 command = BuildCommandPacket(3, channel.ToString());
                 tcpClient.GetStream().Write(command, 0, command.Length);
-                textBox2.AppendText(GetHexString(command) + "\r\n");
+                txtHexString.AppendText(GetHexString(command) + "\r\n");
                 System.Threading.Thread.Sleep(sleepShort);
             }
             tcpClient.Close();
@@ -918,7 +918,7 @@ namespace HexStringSender {
             // send login
             byte[] loginMessage = BuildLoginMessage("jnior", "jnior");
             analogTestClient.GetStream().Write(loginMessage, 0, loginMessage.Length);
-            textBox2.AppendText(GetHexString(loginMessage) + "\r\n");
+            txtHexString.AppendText(GetHexString(loginMessage) + "\r\n");
         }
 
         /// <summary>
@@ -939,12 +939,12 @@ namespace HexStringSender {
             // any culture.
             byte[] command = BuildSetAnalogOutputPacket(0xFE, "1", percent.ToString(System.Globalization.CultureInfo.InvariantCulture));
             analogTestClient.GetStream().Write(command, 0, command.Length);
-            textBox2.AppendText(GetHexString(command) + "\r\n");
+            txtHexString.AppendText(GetHexString(command) + "\r\n");
 
             // Each tick also pulses output 1 for 1000 ms after the analog update.
             command = BuildCommandPacket(6, "1", null, "1000");
             analogTestClient.GetStream().Write(command, 0, command.Length);
-            textBox2.AppendText(GetHexString(command) + "\r\n");
+            txtHexString.AppendText(GetHexString(command) + "\r\n");
         }
     }
 }

@@ -35,17 +35,17 @@ namespace HexStringSender.Tests {
         /// </summary>
         protected string Select(string command) {
             Find<ListView>("listView1").Items.Cast<ListViewItem>().First(lvi => lvi.Text == command).Selected = true;
-            return Find<TextBox>("textBox2").Text;
+            return Find<TextBox>("txtHexString").Text;
         }
 
         protected string Type(string box, string text) {
             Find<TextBox>(box).Text = text;
-            return Find<TextBox>("textBox2").Text;
+            return Find<TextBox>("txtHexString").Text;
         }
 
         protected string PickChannel(int channel) {
             Find<ComboBox>("cmbSelectChannel").SelectedItem = channel;
-            return Find<TextBox>("textBox2").Text;
+            return Find<TextBox>("txtHexString").Text;
         }
 
         /// <summary>
@@ -179,7 +179,7 @@ namespace HexStringSender.Tests {
             Find<ListView>("listView1").SelectedItems.Clear();
 
             Assert.Equal("Select a command out of the list to the left...", Find<Label>("lblSelectedCommand").Text);
-            Assert.Equal("", Find<TextBox>("textBox2").Text);
+            Assert.Equal("", Find<TextBox>("txtHexString").Text);
             Assert.DoesNotContain(flowLayoutPanel.Controls.Cast<Control>(), c => c.Visible);
         }
 
@@ -198,7 +198,7 @@ namespace HexStringSender.Tests {
 
             Assert.Equal(0x5, shownMask);
             Assert.Equal("8005", Find<TextBox>("txtChannelMask").Text);
-            Assert.Equal("01 00 06 FF FF 0A 0A 80 05 00 00", Find<TextBox>("textBox2").Text);
+            Assert.Equal("01 00 06 FF FF 0A 0A 80 05 00 00", Find<TextBox>("txtHexString").Text);
         }
 
         [Fact]

@@ -168,7 +168,7 @@ namespace HexStringSender.Tests {
                 Assert.Equal(Login, frames[0]);
                 Assert.Contains(frames[1], analog);
                 Assert.Equal("01 00 08 FF FF 0A 06 00 01 00 00 03 E8", frames[2]);
-                Assert.Equal(string.Join("", frames.Select(f => f + "\r\n")), Find<TextBox>("textBox2").Text);
+                Assert.Equal(string.Join("", frames.Select(f => f + "\r\n")), Find<TextBox>("txtHexString").Text);
             }
         }
 
