@@ -92,7 +92,7 @@ namespace HexStringSender {
             // Prints the 60 values timer1_Tick produces for minutes 0 to 59; percent is left at
             // the i = 59 value, which truncates to 0.
             for(int i=0; i<60; i++) {
-                double f = (((double)i) / 30.0) * Math.PI - Math.PI;
+                double f = (i / 30.0) * Math.PI - Math.PI;
                 percent = (int)(((Math.Cos(f) + 1) * 50));
                 Console.WriteLine("percent: " + percent);
             }
@@ -311,7 +311,7 @@ namespace HexStringSender {
         /// Read-registry packet, command 0x0B. It holds a big-endian constant 1, a big-endian
         /// decimal key id (0 if unparsable), and then the length-prefixed key name.
         /// </summary>
-        private byte[] BuildReadRegistryPacket(string registryKeyname, string registryKeyId) {
+        private byte[] BuildReadRegistryPacket(string registryKeyName, string registryKeyId) {
             byte[] output = null;
             using(MemoryStream memoryStream = new MemoryStream()) {
                 using(BinaryWriter binaryWriter = new BinaryWriter(memoryStream)) {
@@ -326,7 +326,7 @@ namespace HexStringSender {
                     Int16.TryParse(registryKeyId, out registryKeyIdInt);
                     binaryWriter.Write(IPAddress.HostToNetworkOrder(registryKeyIdInt));    // key id
                     
-                    binaryWriter.Write(registryKeyname);        // key name
+                    binaryWriter.Write(registryKeyName);        // key name
 
                     output = memoryStream.ToArray();
                     output[1] = 0;
@@ -783,8 +783,8 @@ namespace HexStringSender {
             FrmChannelSelect frm = new FrmChannelSelect();
 
             if(!String.IsNullOrEmpty(txtChannelMask.Text)) {
-                int selectedchannelMask = Convert.ToInt32(txtChannelMask.Text, 16);
-                frm.SetEnabledChannels(selectedchannelMask);
+                int selectedChannelMask = Convert.ToInt32(txtChannelMask.Text, 16);
+                frm.SetEnabledChannels(selectedChannelMask);
             }
 
             if(!String.IsNullOrEmpty(txtStateMask.Text)) {
@@ -933,7 +933,7 @@ namespace HexStringSender {
             // The minute of the hour drives a cosine curve. Minute 0 gives f = -π and 0 %, minute
             // 15 gives 50 %, minute 30 gives f = 0 and 100 %, and minute 45 gives 50 % again, so
             // the value rises and falls once per hour.
-            double f = (((double) DateTime.Now.Minute) / 30.0) * Math.PI - Math.PI;
+            double f = (DateTime.Now.Minute / 30.0) * Math.PI - Math.PI;
             percent = (int) (((Math.Cos(f) + 1) * 50));
             // Sent to the 4-20 mA device (0xFE) on channel 1; an integer string parses the same in
             // any culture.
